@@ -1,0 +1,9 @@
+namespace System.Windows
+{
+	public class Threading
+	{
+		public Threading()
+		{
+		}
+	}
+}
