@@ -79,6 +79,7 @@ namespace SavePathDemo
             folderName.Append(folderPath);
             folderName.Append("_");
             folderName.Append(tmpDateStr);
+            Directory.CreateDirectory(folderName.ToString());
             return folderName.ToString();
         }
 
